@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace BelneLia.ProcessTools.Plotter
+{
+	/// <summary>
+	/// Not exported to COM; the .NET sink for the control's OnDeactivate event.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IPlotControlEvents_OnDeactivateEventHandler();
+}
