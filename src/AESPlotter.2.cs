@@ -34,14 +34,6 @@ namespace BelneLia.ProcessTools.Plotter
 		void LoadFromFile([MarshalAs(UnmanagedType.BStr), In] string Filename);
 	}
 
-	// ----[ Interface: IPlotContainerEvents ]----
-	[TypeLibType(0x1110)]
-	[Guid("DDA0D436-A49A-4C3B-AB2B-E43D0D5AC76D")]
-	[ComImport]
-	public interface IPlotContainerEvents
-	{
-	}
-
 	// ----[ Interface: UnlicPlotContainer ]----
 	[TypeLibType(0x1110)]
 	[Guid("C170BF49-AAEB-4FE3-89F5-CFE763150673")]
@@ -58,25 +50,22 @@ namespace BelneLia.ProcessTools.Plotter
 		new void LoadFromFile([MarshalAs(UnmanagedType.BStr), In] string Filename);
 	}
 
-	// ----[ Interface: IPStorage ]----
-	[TypeLibType(0x1090)]
-	[Guid("0000010A-0000-0000-C000-000000000046")]
-	[ComImport]
-	public interface IPStorage
-	{
-		/// <summary>
-		/// This interface carries only the stream pair, so its slot order is all that binds these
-		/// calls; moving either line swaps Save and Load.
-		/// </summary>
-		void SaveToStream([MarshalAs(UnmanagedType.IUnknown), In] object Stream);
-		void LoadFromStream([MarshalAs(UnmanagedType.IUnknown), In] object Stream);
-	}
-
 	// ----[ Interface: IPlotContainerEvents_Event ]----
 	[TypeLibType(0x1010)]
 	[Guid("DDA0D436-A49A-4C3B-AB2B-E43D0D5AC76D")]
+	[ComEventInterface(typeof(IPlotContainerEvents), typeof(IPlotContainerEvents_EventProvider))]
 	public interface IPlotContainerEvents_Event
 	{
+		event IPlotContainerEvents_OnActivateEventHandler OnActivate;
+		event IPlotContainerEvents_OnClickEventHandler OnClick;
+		event IPlotContainerEvents_OnCreateEventHandler OnCreate;
+		event IPlotContainerEvents_OnDblClickEventHandler OnDblClick;
+		event IPlotContainerEvents_OnDestroyEventHandler OnDestroy;
+		event IPlotContainerEvents_OnDeactivateEventHandler OnDeactivate;
+		event IPlotContainerEvents_OnKeyPressEventHandler OnKeyPress;
+		event IPlotContainerEvents_OnPaintEventHandler OnPaint;
+		event IPlotContainerEvents_OnStateChangeEventHandler OnStateChange;
+		event IPlotContainerEvents_OnPointTrackEventHandler OnPointTrack;
 	}
 
 	// ----[ CoClass: UnlicPlotContainerClass ]----
@@ -101,6 +90,16 @@ namespace BelneLia.ProcessTools.Plotter
 		public virtual extern void SaveToStream([MarshalAs(UnmanagedType.IUnknown), In] object Stream);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void LoadFromStream([MarshalAs(UnmanagedType.IUnknown), In] object Stream);
+		public virtual extern event IPlotContainerEvents_OnActivateEventHandler OnActivate;
+		public virtual extern event IPlotContainerEvents_OnClickEventHandler OnClick;
+		public virtual extern event IPlotContainerEvents_OnCreateEventHandler OnCreate;
+		public virtual extern event IPlotContainerEvents_OnDblClickEventHandler OnDblClick;
+		public virtual extern event IPlotContainerEvents_OnDestroyEventHandler OnDestroy;
+		public virtual extern event IPlotContainerEvents_OnDeactivateEventHandler OnDeactivate;
+		public virtual extern event IPlotContainerEvents_OnKeyPressEventHandler OnKeyPress;
+		public virtual extern event IPlotContainerEvents_OnPaintEventHandler OnPaint;
+		public virtual extern event IPlotContainerEvents_OnStateChangeEventHandler OnStateChange;
+		public virtual extern event IPlotContainerEvents_OnPointTrackEventHandler OnPointTrack;
 	}
 
 	// ----[ EnumType: TxPrintScale ]----

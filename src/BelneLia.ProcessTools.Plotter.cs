@@ -47,6 +47,35 @@ namespace BelneLia.ProcessTools.Plotter {
         public virtual extern bool HasChanged();
     }
 
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("CDFB299E-1402-479C-B793-396C332CF595")]
+    public interface IRenderSurface {
+        [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+        void Clear([In] RRect Rect, [In, ComAliasName("stdole.OLE_COLOR")] uint BackgroundColour);
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetSize([In] int Width, [In] int Height, [In] bool IsTexture);
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.LPStr)]
+        string LockMemory();
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        void UnlockMemory();
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetProperties([In, Out] ref int RowSize, [In, Out] ref sbyte ColourSize, [In, Out] ref int SurfaceHeight);
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("stdole.OLE_HANDLE")]
+        int GetDC();
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Error)]
+        int ReleaseDC([In, ComAliasName("stdole.OLE_HANDLE")] int DC);
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+        void Blt([In] int X, [In] int Y, [In, MarshalAs(UnmanagedType.Interface)] DIBRenderSurface Source, [In, Optional] RRect SourceRect);
+        [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+        bool HasChanged();
+    }
+
+    [ComImport, Guid("CDFB299E-1402-479C-B793-396C332CF595"), CoClass(typeof(DIBRenderSurfaceClass))]
+    public interface DIBRenderSurface : IRenderSurface {
+    }
+
     /// <summary>
     /// Display-list renderer: primitives are accumulated with AddLine, AddTriangle and
     /// NextPrimitive, then drawn by Render; Clear discards what has been accumulated.
@@ -73,6 +102,29 @@ namespace BelneLia.ProcessTools.Plotter {
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Error)]
         public virtual extern int Render([In, MarshalAs(UnmanagedType.Interface)] DIBRenderSurface RenderSurface, [In, ComAliasName("stdole.OLE_HANDLE")] int DC, [In] RRect Rect, [In] int Flags);
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("DA841528-7A3D-4351-8341-A0B826203F93")]
+    public interface ISimpleRenderer {
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+        void AddLine([In, Out] ref RVertex V1, [In, Out] ref RVertex V2, [In, ComAliasName("stdole.OLE_COLOR")] uint Colour, [In, MarshalAs(UnmanagedType.Interface)] IRenderLine LineInfo);
+        [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+        void AddTriangle([In, Out] ref RVertex V1, [In, Out] ref RVertex V2, [In, Out] ref RVertex V3, [In, ComAliasName("stdole.OLE_COLOR")] uint Colour);
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+        void NextPrimitive([In] int PredictedSize);
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        void Clear();
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Error)]
+        int Render([In, MarshalAs(UnmanagedType.Interface)] DIBRenderSurface RenderSurface, [In, ComAliasName("stdole.OLE_HANDLE")] int DC, [In] RRect Rect, [In] int Flags);
+    }
+
+    [ComImport, Guid("DA841528-7A3D-4351-8341-A0B826203F93"), CoClass(typeof(DLRendererClass))]
+    public interface DLRenderer : ISimpleRenderer {
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("BC322F02-2B6A-42A6-BE30-2999715DE319")]
+    public interface IRenderLine {
     }
 
     [Guid("86C4505E-6D3E-4401-8CC8-072C337FDD61")]
@@ -447,6 +499,10 @@ namespace BelneLia.ProcessTools.Plotter {
         public virtual extern int Render([In, MarshalAs(UnmanagedType.Interface)] DIBRenderSurface RenderSurface, [In, ComAliasName("stdole.OLE_HANDLE")] int DC, [In] RRect Rect, [In] int Flags);
     }
 
+    [ComImport, Guid("DA841528-7A3D-4351-8341-A0B826203F93"), CoClass(typeof(GDIRendererClass))]
+    public interface GDIRenderer : ISimpleRenderer {
+    }
+
     /// <summary>
     /// Hardware renderer coclass; it raises events through IRendererEvents, exposed to .NET as
     /// IRendererEvents_Event.
@@ -463,6 +519,28 @@ namespace BelneLia.ProcessTools.Plotter {
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Error)]
         public virtual extern int EnumerateDevices([In, MarshalAs(UnmanagedType.Interface)] IRenderDeviceCallback Callback, [In, MarshalAs(UnmanagedType.IUnknown)] object Unknown, [In] uint Tag);
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3B557273-2526-4A16-B167-B2574A486C41")]
+    public interface IRenderer {
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IRenderWindow CreateWindow([In, ComAliasName("stdole.OLE_HANDLE")] int hWindow, [In, ComAliasName("stdole.OLE_HANDLE")] int hApplication, [In, ComAliasName("stdole.OLE_COLOR")] uint BackgroundColour, [In] bool bFullScreen, [In, MarshalAs(UnmanagedType.Interface)] IRenderDevice Device);
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Error)]
+        int EnumerateDevices([In, MarshalAs(UnmanagedType.Interface)] IRenderDeviceCallback Callback, [In, MarshalAs(UnmanagedType.IUnknown)] object Unknown, [In] uint Tag);
+    }
+
+    [ComImport, Guid("3B557273-2526-4A16-B167-B2574A486C41"), CoClass(typeof(DirectXClass))]
+    public interface DirectX : IRenderer, IRendererEvents_Event {
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("49F9A43B-D748-4089-8D63-5AEDC03AFF30")]
+    public interface IRenderWindow {
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("99D0E8C1-75A4-47E1-878D-10BFE3DD4FF0")]
+    public interface IRenderDeviceCallback {
     }
 
     /// <summary>
@@ -513,6 +591,10 @@ namespace BelneLia.ProcessTools.Plotter {
         void Invert();
     }
 
+    [ComImport, Guid("3ED8ED84-F0ED-11D3-99A2-00104B427825"), CoClass(typeof(C3DMatrixClass))]
+    public interface C3DMatrix : I3DMatrix {
+    }
+
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3ED8ED92-F0ED-11D3-99A2-00104B427825")]
     public interface IClipVolume {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
@@ -529,5 +611,9 @@ namespace BelneLia.ProcessTools.Plotter {
         /// </summary>
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         int ClipPolygon([In, Out] ref RVertex FirstVertexIn, [In] int VertexCount, [In, Out] ref RVertex FirstVertexOut, [In] int MaxCount);
+    }
+
+    [ComImport, Guid("3ED8ED92-F0ED-11D3-99A2-00104B427825"), CoClass(typeof(ClipVolumeClass))]
+    public interface ClipVolume : IClipVolume {
     }
 }

@@ -641,6 +641,66 @@ namespace BelneLia.ProcessTools.Plotter
                 Monitor.Exit(this);
             }
         }
+
+        event IPlotContainerEvents_OnActivateEventHandler IPlotContainerEvents_Event.OnActivate
+        {
+            add { add_OnActivate(value); }
+            remove { remove_OnActivate(value); }
+        }
+
+        event IPlotContainerEvents_OnClickEventHandler IPlotContainerEvents_Event.OnClick
+        {
+            add { add_OnClick(value); }
+            remove { remove_OnClick(value); }
+        }
+
+        event IPlotContainerEvents_OnCreateEventHandler IPlotContainerEvents_Event.OnCreate
+        {
+            add { add_OnCreate(value); }
+            remove { remove_OnCreate(value); }
+        }
+
+        event IPlotContainerEvents_OnDblClickEventHandler IPlotContainerEvents_Event.OnDblClick
+        {
+            add { add_OnDblClick(value); }
+            remove { remove_OnDblClick(value); }
+        }
+
+        event IPlotContainerEvents_OnDestroyEventHandler IPlotContainerEvents_Event.OnDestroy
+        {
+            add { add_OnDestroy(value); }
+            remove { remove_OnDestroy(value); }
+        }
+
+        event IPlotContainerEvents_OnDeactivateEventHandler IPlotContainerEvents_Event.OnDeactivate
+        {
+            add { add_OnDeactivate(value); }
+            remove { remove_OnDeactivate(value); }
+        }
+
+        event IPlotContainerEvents_OnKeyPressEventHandler IPlotContainerEvents_Event.OnKeyPress
+        {
+            add { add_OnKeyPress(value); }
+            remove { remove_OnKeyPress(value); }
+        }
+
+        event IPlotContainerEvents_OnPaintEventHandler IPlotContainerEvents_Event.OnPaint
+        {
+            add { add_OnPaint(value); }
+            remove { remove_OnPaint(value); }
+        }
+
+        event IPlotContainerEvents_OnStateChangeEventHandler IPlotContainerEvents_Event.OnStateChange
+        {
+            add { add_OnStateChange(value); }
+            remove { remove_OnStateChange(value); }
+        }
+
+        event IPlotContainerEvents_OnPointTrackEventHandler IPlotContainerEvents_Event.OnPointTrack
+        {
+            add { add_OnPointTrack(value); }
+            remove { remove_OnPointTrack(value); }
+        }
         
         #endregion
 

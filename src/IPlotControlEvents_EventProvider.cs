@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
@@ -642,6 +643,72 @@ namespace BelneLia.ProcessTools.Plotter
             }
         }
 
+        event IPlotControlEvents_OnActivateEventHandler IPlotControlEvents_Event.OnActivate
+        {
+            add { add_OnActivate(value); }
+            remove { remove_OnActivate(value); }
+        }
+
+        event IPlotControlEvents_OnClickEventHandler IPlotControlEvents_Event.OnClick
+        {
+            add { add_OnClick(value); }
+            remove { remove_OnClick(value); }
+        }
+
+        event IPlotControlEvents_OnCreateEventHandler IPlotControlEvents_Event.OnCreate
+        {
+            add { add_OnCreate(value); }
+            remove { remove_OnCreate(value); }
+        }
+
+        event IPlotControlEvents_OnDblClickEventHandler IPlotControlEvents_Event.OnDblClick
+        {
+            add { add_OnDblClick(value); }
+            remove { remove_OnDblClick(value); }
+        }
+
+        event IPlotControlEvents_OnDestroyEventHandler IPlotControlEvents_Event.OnDestroy
+        {
+            add { add_OnDestroy(value); }
+            remove { remove_OnDestroy(value); }
+        }
+
+        event IPlotControlEvents_OnDeactivateEventHandler IPlotControlEvents_Event.OnDeactivate
+        {
+            add { add_OnDeactivate(value); }
+            remove { remove_OnDeactivate(value); }
+        }
+
+        event IPlotControlEvents_OnKeyPressEventHandler IPlotControlEvents_Event.OnKeyPress
+        {
+            add { add_OnKeyPress(value); }
+            remove { remove_OnKeyPress(value); }
+        }
+
+        event IPlotControlEvents_OnPaintEventHandler IPlotControlEvents_Event.OnPaint
+        {
+            add { add_OnPaint(value); }
+            remove { remove_OnPaint(value); }
+        }
+
+        event IPlotControlEvents_OnStateChangeEventHandler IPlotControlEvents_Event.OnStateChange
+        {
+            add { add_OnStateChange(value); }
+            remove { remove_OnStateChange(value); }
+        }
+
+        event IPlotControlEvents_OnPointTrackEventHandler IPlotControlEvents_Event.OnPointTrack
+        {
+            add { add_OnPointTrack(value); }
+            remove { remove_OnPointTrack(value); }
+        }
+
+        event IPlotControlEvents_OnRightClickEventHandler IPlotControlEvents_Event.OnRightClick
+        {
+            add { add_OnRightClick(value); }
+            remove { remove_OnRightClick(value); }
+        }
+
         System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer = null;
         /// <summary>
         /// Each entry is a sink helper holding one delegate and its Advise cookie.
@@ -654,7 +721,7 @@ namespace BelneLia.ProcessTools.Plotter
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             // Called after the cleanup, so the runtime does not also finalize this object.
             GC.SuppressFinalize(this);
         }

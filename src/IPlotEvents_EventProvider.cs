@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
@@ -37,7 +38,7 @@ namespace BelneLia.ProcessTools.Plotter
 
     public void Dispose()
     {
-      Finalize();
+      typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
       // Called after the cleanup, so the runtime does not also finalize this object.
       GC.SuppressFinalize(this);
     }

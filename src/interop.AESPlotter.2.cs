@@ -311,6 +311,28 @@ namespace BelneLia.ProcessTools.Plotter
 
 	#endregion
 
+	#region Interface: PGraph
+
+	[ComImport]
+	[Guid("3ED8EDD3-F0ED-11D3-99A2-00104B427825")]
+	public interface PGraph : IPGraph, IPGraphEvents_Event
+	{
+	}
+
+	#endregion
+
+	#region Interface: IPDataEnumCallback
+
+	[ComImport]
+	[Guid("2DBDB5B0-EF30-4186-BB4C-FBD191A251DC")]
+	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
+	public interface IPDataEnumCallback
+	{
+	}
+
+	#endregion
+
 	#region Interface: IPGraphCallback
 
 	[ComImport]

@@ -244,17 +244,4 @@ namespace BelneLia.ProcessTools.Plotter
         [DispId(2)]
         bool Pending { [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
-
-    [ComImport, Guid("C514A1C5-3F1B-4C4D-A56E-49FBB227D6FD"), TypeLibType(0x1040)]
-    public interface IPlotContainer
-    {
-        /// <summary>
-        /// LoadFromString and LoadFromFile use DispIds 2 and 3, so the interface has no member with
-        /// DispId 1.
-        /// </summary>
-        [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void LoadFromString([In, MarshalAs(UnmanagedType.BStr)] string Source);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
-        void LoadFromFile([In, MarshalAs(UnmanagedType.BStr)] string Filename);
-    }
 }

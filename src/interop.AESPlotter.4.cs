@@ -304,6 +304,12 @@ namespace BelneLia.ProcessTools.Plotter
         [DispId(7)]
         Guid GUID3D { [DispId(7), MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+
+    [Guid("003A6C9F-ADC8-42BE-9036-615C23DDDE0E"), TypeLibType(0x1040)]
+    [ComImport]
+    public interface IRenderFrame
+    {
+    }
 }
 
 #pragma warning restore 1591

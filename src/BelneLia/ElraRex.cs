@@ -36,6 +36,23 @@ namespace BelneLia
                 public virtual extern void SaveToStream([In][MarshalAs(UnmanagedType.IUnknown)] object Stream);
                 [MethodImpl(MethodImplOptions.InternalCall)]
                 public virtual extern void LoadFromStream([In][MarshalAs(UnmanagedType.IUnknown)] object Stream);
+                public virtual extern event IPlotContainerEvents_OnActivateEventHandler OnActivate;
+                public virtual extern event IPlotContainerEvents_OnClickEventHandler OnClick;
+                public virtual extern event IPlotContainerEvents_OnCreateEventHandler OnCreate;
+                public virtual extern event IPlotContainerEvents_OnDblClickEventHandler OnDblClick;
+                public virtual extern event IPlotContainerEvents_OnDestroyEventHandler OnDestroy;
+                public virtual extern event IPlotContainerEvents_OnDeactivateEventHandler OnDeactivate;
+                public virtual extern event IPlotContainerEvents_OnKeyPressEventHandler OnKeyPress;
+                public virtual extern event IPlotContainerEvents_OnPaintEventHandler OnPaint;
+                public virtual extern event IPlotContainerEvents_OnStateChangeEventHandler OnStateChange;
+                public virtual extern event IPlotContainerEvents_OnPointTrackEventHandler OnPointTrack;
+            }
+
+            [Guid("052FA03B-51A2-4FEA-889F-2C7C07F66CEE")]
+            [CoClass(typeof(PlotContainerClass))]
+            [ComImport]
+            public interface PlotContainer : IPlotContainer, IPlotContainerEvents_Event
+            {
             }
 
             /// <summary>

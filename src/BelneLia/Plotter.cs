@@ -102,6 +102,13 @@ namespace BelneLia
                 public virtual extern void LoadFromStream([In][MarshalAs(UnmanagedType.IUnknown)] object Stream);
             }
 
+            [Guid("D7BE1E91-AB45-48F1-98B1-0DC5630BB742")]
+            [CoClass(typeof(PlotClass))]
+            [ComImport]
+            public interface Plot : IPlot, IPlotEvents_Event
+            {
+            }
+
             [TypeLibType((System.Int16)38)]
             [Guid("8F2B5D82-063A-476C-A3AB-28B06DF77C77")]
             [ComSourceInterfaces("BelneLia.ProcessTools.Plotter.IPlotControlEvents\x0\x0")]
@@ -118,6 +125,10 @@ namespace BelneLia
                 public virtual extern IPlotControlFrameState this[[In] int Index] { [MethodImpl(MethodImplOptions.InternalCall)]
 [return: MarshalAs(UnmanagedType.Interface)]
 get; }
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(3)]
+                [return: MarshalAs(UnmanagedType.Interface)]
+                extern IPlotControlFrameState IPlotControl.get_FrameState([In] int Index);
                 /// <summary>
                 /// DispId -552 is the standard OLE Automation dispatch id for AboutBox.
                 /// </summary>
@@ -140,6 +151,24 @@ get; }
                 public virtual extern void SaveToStream([In][MarshalAs(UnmanagedType.IUnknown)] object Stream);
                 [MethodImpl(MethodImplOptions.InternalCall)]
                 public virtual extern void LoadFromStream([In][MarshalAs(UnmanagedType.IUnknown)] object Stream);
+                public virtual extern event IPlotControlEvents_OnActivateEventHandler OnActivate;
+                public virtual extern event IPlotControlEvents_OnClickEventHandler OnClick;
+                public virtual extern event IPlotControlEvents_OnCreateEventHandler OnCreate;
+                public virtual extern event IPlotControlEvents_OnDblClickEventHandler OnDblClick;
+                public virtual extern event IPlotControlEvents_OnDestroyEventHandler OnDestroy;
+                public virtual extern event IPlotControlEvents_OnDeactivateEventHandler OnDeactivate;
+                public virtual extern event IPlotControlEvents_OnKeyPressEventHandler OnKeyPress;
+                public virtual extern event IPlotControlEvents_OnPaintEventHandler OnPaint;
+                public virtual extern event IPlotControlEvents_OnStateChangeEventHandler OnStateChange;
+                public virtual extern event IPlotControlEvents_OnPointTrackEventHandler OnPointTrack;
+                public virtual extern event IPlotControlEvents_OnRightClickEventHandler OnRightClick;
+            }
+
+            [Guid("69AA01EA-5CFA-48AC-96C5-CA61B5738B2F")]
+            [CoClass(typeof(PlotControlClass))]
+            [ComImport]
+            public interface PlotControl : IPlotControl, IPlotControlEvents_Event
+            {
             }
 
             /// <summary>
@@ -215,6 +244,31 @@ get; }
                 [DispId(1)]
                 [return: MarshalAs(UnmanagedType.Interface)]
                 public virtual extern IRenderLight CreateLight();
+            }
+
+            [Guid("77A574CA-54FA-4A7C-B87E-B6150BE9A977")]
+            [TypeLibType((System.Int16)4160)]
+            [ComImport]
+            public interface IRenderLighting
+            {
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(1)]
+                [return: MarshalAs(UnmanagedType.Interface)]
+                IRenderLight CreateLight();
+            }
+
+            [Guid("77A574CA-54FA-4A7C-B87E-B6150BE9A977")]
+            [CoClass(typeof(RenderLightingClass))]
+            [ComImport]
+            public interface RenderLighting : IRenderLighting
+            {
+            }
+
+            [Guid("BE660496-D018-4A76-B05D-331D1D765D39")]
+            [TypeLibType((System.Int16)4160)]
+            [ComImport]
+            public interface IRenderLight
+            {
             }
 
             /// <summary>
@@ -328,6 +382,89 @@ get; }
                 public virtual extern void CopyFrom([In][MarshalAs(UnmanagedType.Interface)] RenderSceneObject SceneObject);
             }
 
+            [Guid("BA53B43A-CFF3-4CEE-88C6-4EBE6DA319A7")]
+            [TypeLibType((System.Int16)4160)]
+            [ComImport]
+            public interface IRenderSceneObject
+            {
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(5)]
+                [return: MarshalAs(UnmanagedType.Interface)]
+                RenderSceneObject NewObject();
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(4)]
+                void AddObject([In][MarshalAs(UnmanagedType.Interface)] RenderSceneObject SceneObject);
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(6)]
+                void ReleaseObject([In][MarshalAs(UnmanagedType.Interface)] RenderSceneObject SceneObject);
+                [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+                [DispId(1)]
+                [return: MarshalAs(UnmanagedType.Interface)]
+                RenderSceneObject CreateClientObject();
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(8)]
+                [return: MarshalAs(UnmanagedType.Error)]
+                int Enumerate([In][MarshalAs(UnmanagedType.Interface)] IRenderSceneObjectCallback Callback, [In] bool ActiveOnly, [In] int Command, [In][MarshalAs(UnmanagedType.IUnknown)] object Unknown, [In] uint Tag);
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(2)]
+                [return: MarshalAs(UnmanagedType.Error)]
+                int EnumeratePrimitives([In][MarshalAs(UnmanagedType.Interface)] IRenderPrimitiveCallback Callback, [In] bool ActiveOnly, [In] int Command, [In][MarshalAs(UnmanagedType.IUnknown)] object Unknown, [In] uint Tag);
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(3)]
+                void StretchExtent([In][MarshalAs(UnmanagedType.Interface)] IRFrameTransform FrameTransform, [In][Out] ref RViewExtent Extent);
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(10)]
+                void GetBoundSphere([In][Out] ref RVector SphereCentre, [In][Out] ref float Radius);
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(12)]
+                [return: MarshalAs(UnmanagedType.Interface)]
+                IRenderPrimitive NewPrimitive();
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(13)]
+                [return: MarshalAs(UnmanagedType.Interface)]
+                IRenderPrimitive CreateClientPrimitive();
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(14)]
+                void BeginPrimitives();
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(15)]
+                void EndPrimitives();
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(9)]
+                void Rasterise([In][MarshalAs(UnmanagedType.Interface)] C3DMatrix ScaleMatrix, [In][MarshalAs(UnmanagedType.Interface)] IRFrameTransform FrameTransform, [In][MarshalAs(UnmanagedType.Interface)] RenderLighting Lighting, [In][MarshalAs(UnmanagedType.Interface)] ClipVolume ViewClipper, [In][MarshalAs(UnmanagedType.Interface)] ISimpleRenderer Renderer);
+                [MethodImpl(MethodImplOptions.InternalCall)]
+                [DispId(16)]
+                void CopyFrom([In][MarshalAs(UnmanagedType.Interface)] RenderSceneObject SceneObject);
+            }
+
+            [Guid("BA53B43A-CFF3-4CEE-88C6-4EBE6DA319A7")]
+            [CoClass(typeof(RenderSceneObjectClass))]
+            [ComImport]
+            public interface RenderSceneObject : IRenderSceneObject
+            {
+            }
+
+            [Guid("4575079E-31FC-47D6-B51F-E00EF6D3E7FD")]
+            [TypeLibType((System.Int16)4160)]
+            [ComImport]
+            public interface IRenderSceneObjectCallback
+            {
+            }
+
+            [Guid("9EA6A23D-CC71-4ABD-BBEB-61EDBF06C538")]
+            [TypeLibType((System.Int16)4160)]
+            [ComImport]
+            public interface IRenderPrimitiveCallback
+            {
+            }
+
+            [Guid("000E0B4B-0B71-4CB8-AFA9-39D870ED9F90")]
+            [TypeLibType((System.Int16)4160)]
+            [ComImport]
+            public interface IRenderPrimitive
+            {
+            }
+
             [TypeLibType((System.Int16)2)]
             [ComSourceInterfaces("BelneLia.ProcessTools.Plotter.IRendererEvents\x0\x0")]
             [Guid("6177F3E6-BAFA-4333-A20C-62BE1B3740E5")]
@@ -347,6 +484,13 @@ get; }
                 [DispId(4)]
                 [return: MarshalAs(UnmanagedType.Error)]
                 public virtual extern int EnumerateDevices([In][MarshalAs(UnmanagedType.Interface)] IRenderDeviceCallback Callback, [In][MarshalAs(UnmanagedType.IUnknown)] object Unknown, [In] uint Tag);
+            }
+
+            [Guid("3B557273-2526-4A16-B167-B2574A486C41")]
+            [CoClass(typeof(SoftRenderClass))]
+            [ComImport]
+            public interface SoftRender : IRenderer, IRendererEvents_Event
+            {
             }
 
             /// <summary>
@@ -384,6 +528,13 @@ get; }
                 [DispId(2)]
                 [return: MarshalAs(UnmanagedType.BStr)]
                 public virtual extern string Save([In][MarshalAs(UnmanagedType.BStr)] string DataRef, [In][MarshalAs(UnmanagedType.Interface)] IPlotContainer Plot, [In][ComAliasName("stdole.OLE_HANDLE")] int Parent, [In] bool ForceDatabase, [In] bool ForceDialog);
+            }
+
+            [Guid("440BFF48-7CCE-4156-B75D-17E6AFEBE513")]
+            [CoClass(typeof(PlotterSupportClass))]
+            [ComImport]
+            public interface PlotterSupport : IPlotterSupport
+            {
             }
 
         }

@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+
+namespace BelneLia.ProcessTools.Plotter
+{
+	/// <summary>
+	/// Dispatch source interface for the graph's events; its sink helper declares no handlers, so no
+	/// members are declared here.
+	/// </summary>
+	[ComImport]
+	[InterfaceType(2)]
+	[Guid("3ED8EDD5-F0ED-11D3-99A2-00104B427825")]
+	[TypeLibType(4096)]
+	public interface IPGraphEvents
+	{
+	}
+
+	[TypeLibType(0x1010)]
+	[Guid("3ED8EDD5-F0ED-11D3-99A2-00104B427825")]
+	[ComEventInterface(typeof(IPGraphEvents), typeof(IPGraphEvents_EventProvider))]
+	public interface IPGraphEvents_Event
+	{
+	}
+}

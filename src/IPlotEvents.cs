@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+
+namespace BelneLia.ProcessTools.Plotter
+{
+	/// <summary>
+	/// Dispatch source interface for the plot's events; its sink helper declares no handlers, so no
+	/// members are declared here.
+	/// </summary>
+	[ComImport]
+	[InterfaceType(2)]
+	[Guid("697A0A9D-5DC0-4FAE-A477-D2D1B6AEE5AA")]
+	[TypeLibType(4096)]
+	public interface IPlotEvents
+	{
+	}
+
+	[TypeLibType(0x1010)]
+	[Guid("697A0A9D-5DC0-4FAE-A477-D2D1B6AEE5AA")]
+	[ComEventInterface(typeof(IPlotEvents), typeof(IPlotEvents_EventProvider))]
+	public interface IPlotEvents_Event
+	{
+	}
+}
