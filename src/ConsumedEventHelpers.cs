@@ -713,6 +713,36 @@ namespace BelneLia.ProcessTools.Plotter
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objectWithConnectionPoints;
         }
 
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point, from Dispose or from the
+        /// collector; nothing is connected while the connection point is null.
+        /// </summary>
+        ~IPlotContainerEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    Int32 aSinkHelpersCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < aSinkHelpersCount; i++)
+                    {
+                        IPlotContainerEvents_SinkHelper aSinkHelper = (IPlotContainerEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+                // A finalizer lets no exception out.
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             // MethodInfo.Invoke dispatches virtually, so this runs this instance's most derived

@@ -719,6 +719,35 @@ namespace BelneLia.ProcessTools.Plotter
         /// </summary>
         System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint = null;
 
+        /// <summary>
+        /// Disconnects every listed sink and releases the connection point, from Dispose or from
+        /// the collector; both fields are null together when nothing is connected.
+        /// </summary>
+        ~IPlotControlEvents_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int cntSinks = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < cntSinks; index += 1)
+                        {
+                            IPlotControlEvents_SinkHelper sinkObject =
+                                (IPlotControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
+                        }
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // A finalizer lets no exception out.
+            }
+        }
+
         public void Dispose()
         {
             typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
