@@ -13,12 +13,11 @@ namespace BelneLia.ProcessTools.Plotter {
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetSize([In] int Width, [In] int Height, [In] bool IsTexture);
         /// <summary>
-        /// The pointer to the locked pixel memory is marshalled as an ANSI string, so the returned
-        /// value is a copy, not a live buffer; pair every call with UnlockMemory.
+        /// Returns the pointer to the locked pixel memory itself, a live buffer that the native
+        /// surface owns; pair every call with UnlockMemory.
         /// </summary>
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.LPStr)]
-        public virtual extern string LockMemory();
+        public virtual extern System.IntPtr LockMemory();
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnlockMemory();
         /// <summary>
@@ -54,8 +53,7 @@ namespace BelneLia.ProcessTools.Plotter {
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
         void SetSize([In] int Width, [In] int Height, [In] bool IsTexture);
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.LPStr)]
-        string LockMemory();
+        System.IntPtr LockMemory();
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
         void UnlockMemory();
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
