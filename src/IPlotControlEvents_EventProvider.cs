@@ -31,12 +31,12 @@ namespace BelneLia.ProcessTools.Plotter
             // Interface id of the outgoing event interface whose connection point is requested
             // from the container.
             Guid guid = new Guid(new byte[] {
-        (byte) 0x89, (byte) 0x60, (byte) 0x0c, (byte) 0x24, (byte) 0x2d, (byte) 0xb6, (byte) 0x4b, (byte) 0x44,
-        (byte) 0x85, (byte) 0x5a, (byte) 0x23, (byte) 0x83, (byte) 0xd7, (byte) 0xed, (byte) 0x3d, (byte) 0x45});
+        0x89, 0x60, 0x0c, 0x24, 0x2d, 0xb6, 0x4b, 0x44,
+        0x85, 0x5a, 0x23, 0x83, 0xd7, 0xed, 0x3d, 0x45});
             // A container with no connection point for this id reports CONNECT_E_NOCONNECTION,
             // which interop raises as a COMException; both fields then stay null.
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnectionPoint);
-            m_ConnectionPoint = pConnectionPoint as System.Runtime.InteropServices.ComTypes.IConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             // Replacing the list loses no sinks, because Init only runs while the previous list
             // has already been cleared.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -25,10 +25,10 @@ namespace BelneLia.ProcessTools.Plotter
       System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
       // Interface id of the outgoing event interface requested from the container.
       Guid guid = new Guid(new byte[] {
-        (byte) 0x9d, (byte) 0x0a, (byte) 0x7a, (byte) 0x69, (byte) 0xc0, (byte) 0x5d, (byte) 0xae, (byte) 0x4f,
-        (byte) 0xa4, (byte) 0x77, (byte) 0xd2, (byte) 0xd1, (byte) 0xb6, (byte) 0xae, (byte) 0xe5, (byte) 0xaa});           
+        0x9d, 0x0a, 0x7a, 0x69, 0xc0, 0x5d, 0xae, 0x4f,
+        0xa4, 0x77, 0xd2, 0xd1, 0xb6, 0xae, 0xe5, 0xaa});           
       m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnectionPoint);
-      m_ConnectionPoint = pConnectionPoint as System.Runtime.InteropServices.ComTypes.IConnectionPoint;
+      m_ConnectionPoint = pConnectionPoint;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
