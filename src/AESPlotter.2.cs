@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace BelneLia.ProcessTools.Plotter
 {
 	// ----[ Interface: IPlotContainer ]----
-	[TypeLibType(0x1110)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]
 	[Guid("052FA03B-51A2-4FEA-889F-2C7C07F66CEE")]
 	[ComImport]
 	public interface IPlotContainer
@@ -23,7 +23,7 @@ namespace BelneLia.ProcessTools.Plotter
 	}
 
 	// ----[ Interface: IPlotContainer_NoSave ]----
-	[TypeLibType(0x1110)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]
 	[Guid("A5C47876-E996-498D-8A15-A93372F37044")]
 	[ComImport]
 	public interface IPlotContainer_NoSave
@@ -35,7 +35,7 @@ namespace BelneLia.ProcessTools.Plotter
 	}
 
 	// ----[ Interface: UnlicPlotContainer ]----
-	[TypeLibType(0x1110)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]
 	[Guid("C170BF49-AAEB-4FE3-89F5-CFE763150673")]
 	[ComImport]
 	public interface UnlicPlotContainer : IPlotContainer_NoSave
@@ -51,7 +51,7 @@ namespace BelneLia.ProcessTools.Plotter
 	}
 
 	// ----[ Interface: IPlotContainerEvents_Event ]----
-	[TypeLibType(0x1010)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[Guid("DDA0D436-A49A-4C3B-AB2B-E43D0D5AC76D")]
 	[ComEventInterface(typeof(IPlotContainerEvents), typeof(IPlotContainerEvents_EventProvider))]
 	public interface IPlotContainerEvents_Event

@@ -7,14 +7,14 @@ namespace BelneLia.ProcessTools.Plotter
 	/// members are declared here.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("3ED8EDD5-F0ED-11D3-99A2-00104B427825")]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface IPGraphEvents
 	{
 	}
 
-	[TypeLibType(0x1010)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[Guid("3ED8EDD5-F0ED-11D3-99A2-00104B427825")]
 	[ComEventInterface(typeof(IPGraphEvents), typeof(IPGraphEvents_EventProvider))]
 	public interface IPGraphEvents_Event

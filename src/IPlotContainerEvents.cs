@@ -9,9 +9,9 @@ namespace BelneLia.ProcessTools.Plotter
 	/// DispId values, not the method order, must match the type library.
 	/// </summary>
 	[ComImport]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("54B50F22-1393-461E-997C-1111723B89CE")]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface IPlotContainerEvents
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

@@ -9,7 +9,7 @@ namespace BelneLia.ProcessTools.Plotter
 	/// </summary>
 	[ComImport]
 	[Guid("69AA01EA-5CFA-48AC-96C5-CA61B5738B2F")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IPlotControl
 	{
 		/// <summary>

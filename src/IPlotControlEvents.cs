@@ -9,9 +9,9 @@ namespace BelneLia.ProcessTools.Plotter
 	/// than the container interface.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("240C6089-B62D-444B-855A-2383D7ED3D45")]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface IPlotControlEvents
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

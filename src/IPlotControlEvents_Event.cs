@@ -6,7 +6,7 @@ namespace BelneLia.ProcessTools.Plotter
 	/// The .NET face of IPlotControlEvents: the runtime reads ComEventInterface to find the provider
 	/// that turns += and -= into connection-point Advise and Unadvise.
 	/// </summary>
-	[TypeLibType(0x1010)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[Guid("240C6089-B62D-444B-855A-2383D7ED3D45")]
 	[ComEventInterface(typeof(IPlotControlEvents), typeof(IPlotControlEvents_EventProvider))]
 	public interface IPlotControlEvents_Event

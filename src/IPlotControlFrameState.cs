@@ -8,7 +8,7 @@ namespace BelneLia.ProcessTools.Plotter
 	/// Dual interface: vtable order sets the binding, so the properties must not be reordered even
 	/// though the DispIds are out of sequence.
 	/// </summary>
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("3ED8EE05-F0ED-11D3-99A2-00104B427825")]
 	[ComImport]
 	public interface IPlotControlFrameState

@@ -9,7 +9,7 @@ namespace BelneLia.ProcessTools.Plotter
 	/// and scenes.
 	/// </summary>
 	[Guid("3ED8EDC5-F0ED-11D3-99A2-00104B427825")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IPlotEnumCallback
 	{

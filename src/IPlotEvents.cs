@@ -7,14 +7,14 @@ namespace BelneLia.ProcessTools.Plotter
 	/// members are declared here.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("697A0A9D-5DC0-4FAE-A477-D2D1B6AEE5AA")]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface IPlotEvents
 	{
 	}
 
-	[TypeLibType(0x1010)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[Guid("697A0A9D-5DC0-4FAE-A477-D2D1B6AEE5AA")]
 	[ComEventInterface(typeof(IPlotEvents), typeof(IPlotEvents_EventProvider))]
 	public interface IPlotEvents_Event

@@ -7,14 +7,14 @@ namespace BelneLia.ProcessTools.Plotter
 	/// members are declared here.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("3ED8ED6E-F0ED-11D3-99A2-00104B427825")]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface IRendererEvents
 	{
 	}
 
-	[TypeLibType(0x1010)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[Guid("3ED8ED6E-F0ED-11D3-99A2-00104B427825")]
 	[ComEventInterface(typeof(IRendererEvents), typeof(IRendererEvents_EventProvider))]
 	public interface IRendererEvents_Event

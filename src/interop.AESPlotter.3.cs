@@ -5,10 +5,10 @@ namespace BelneLia.ProcessTools.Plotter
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// TypeLibType 0x1040 marks the interface as dual and dispatchable; each member keeps its
-    /// DispId, so late-bound callers still reach it.
+    /// The interface is dual and dispatchable; each member keeps its DispId, so late-bound callers
+    /// still reach it.
     /// </summary>
-    [ComImport, Guid("3ED8EDCB-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [ComImport, Guid("3ED8EDCB-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IPLabels
     {
         /// <summary>
@@ -58,21 +58,21 @@ namespace BelneLia.ProcessTools.Plotter
     /// All members of these interfaces are bound by GUID and DispId; changing either breaks binding
     /// to the registered component.
     /// </summary>
-    [ComImport, Guid("3ED8EDBD-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [ComImport, Guid("3ED8EDBD-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IPNamedStorage
     {
         [DispId(1)]
         string StorageID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [ComImport, Guid("3ED8EDF3-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [ComImport, Guid("3ED8EDF3-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IPSRPie
     {
         [DispId(1)]
         float Depth { [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)] [param: In] set; }
     }
 
-    [ComImport, Guid("3ED8EDFB-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [ComImport, Guid("3ED8EDFB-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IPSRSurface
     {
         /// <summary>
@@ -90,7 +90,7 @@ namespace BelneLia.ProcessTools.Plotter
         bool RearFaces { [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)] set; }
     }
 
-    [ComImport, TypeLibType(0x1040), Guid("3ED8EDB3-F0ED-11D3-99A2-00104B427825")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3ED8EDB3-F0ED-11D3-99A2-00104B427825")]
     public interface IPStorage
     {
         /// <summary>
@@ -103,7 +103,7 @@ namespace BelneLia.ProcessTools.Plotter
         void LoadFromStream([In, MarshalAs(UnmanagedType.IUnknown)] object Stream);
     }
 
-    [ComImport, Guid("3ED8EDDB-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [ComImport, Guid("3ED8EDDB-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IPValueRange
     {
         /// <summary>
@@ -167,7 +167,7 @@ namespace BelneLia.ProcessTools.Plotter
     /// This interface has its own GUID, outside the family shared by the other interfaces in this
     /// file.
     /// </summary>
-    [ComImport, Guid("D7BE1E91-AB45-48F1-98B1-0DC5630BB742"), TypeLibType(0x1040)]
+    [ComImport, Guid("D7BE1E91-AB45-48F1-98B1-0DC5630BB742"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IPlot
     {
         /// <summary>
@@ -233,7 +233,7 @@ namespace BelneLia.ProcessTools.Plotter
         void PrintPlotWithWindow([In, MarshalAs(UnmanagedType.BStr)] string PrinterDesc, [In, MarshalAs(UnmanagedType.BStr)] string Creator, [In, MarshalAs(UnmanagedType.BStr)] string Info1, [In, MarshalAs(UnmanagedType.BStr)] string Info2, [In, ComAliasName("stdole.OLE_HANDLE")] int hWindow);
     }
 
-    [ComImport, TypeLibType(0x1040), Guid("3ED8EDBF-F0ED-11D3-99A2-00104B427825")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3ED8EDBF-F0ED-11D3-99A2-00104B427825")]
     public interface IPlotAnimate
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

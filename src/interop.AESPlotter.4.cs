@@ -12,7 +12,7 @@ namespace BelneLia.ProcessTools.Plotter
     /// even when the .NET signatures still match.
     /// </summary>
     [Guid("3ED8EDC9-F0ED-11D3-99A2-00104B427825")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IPlotFrame
     {
@@ -120,11 +120,7 @@ namespace BelneLia.ProcessTools.Plotter
         void IncViewAngle([In] float IncX, [In] float IncY, [In] float IncZ, [In] float Distance, [In] bool AlwaysUp);
     }
 
-    /// <summary>
-    /// TypeLibType 0x1040 is the same value as 4160 on IPlotFrame; both mark dual interfaces that
-    /// can be called through IDispatch.
-    /// </summary>
-    [Guid("3ED8EDBB-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [Guid("3ED8EDBB-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IPlotPointMap
     {
@@ -166,7 +162,7 @@ namespace BelneLia.ProcessTools.Plotter
         bool UnmapWorldToData([In] RVector WorldVector, [In] EPAxisID AxisID, out double DataValue);
     }
 
-    [Guid("3ED8EDB9-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [Guid("3ED8EDB9-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IPlotScene
     {
@@ -221,7 +217,7 @@ namespace BelneLia.ProcessTools.Plotter
         bool RefreshViewExtent { [MethodImpl(MethodImplOptions.InternalCall), DispId(10)] get; }
     }
 
-    [Guid("440BFF48-7CCE-4156-B75D-17E6AFEBE513"), TypeLibType(0x1040)]
+    [Guid("440BFF48-7CCE-4156-B75D-17E6AFEBE513"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IPlotterSupport
     {
@@ -234,7 +230,7 @@ namespace BelneLia.ProcessTools.Plotter
         string Save([In, MarshalAs(UnmanagedType.BStr)] string DataRef, [In, MarshalAs(UnmanagedType.Interface)] IPlotContainer Plot, [In, ComAliasName("stdole.OLE_HANDLE")] int Parent, [In] bool ForceDatabase, [In] bool ForceDialog);
     }
 
-    [Guid("3ED8ED7E-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [Guid("3ED8ED7E-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IRFrameTransform
     {
@@ -279,7 +275,7 @@ namespace BelneLia.ProcessTools.Plotter
     /// ComConversionLoss marks an interface where some type information was lost during import;
     /// here PGUID2D comes through only as a raw IntPtr.
     /// </summary>
-    [Guid("3ED8ED78-F0ED-11D3-99A2-00104B427825"), TypeLibType(0x1040)]
+    [Guid("3ED8ED78-F0ED-11D3-99A2-00104B427825"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComConversionLoss]
     [ComImport]
     public interface IRenderDevice
@@ -305,7 +301,7 @@ namespace BelneLia.ProcessTools.Plotter
         Guid GUID3D { [DispId(7), MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [Guid("003A6C9F-ADC8-42BE-9036-615C23DDDE0E"), TypeLibType(0x1040)]
+    [Guid("003A6C9F-ADC8-42BE-9036-615C23DDDE0E"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IRenderFrame
     {

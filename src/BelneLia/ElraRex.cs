@@ -14,7 +14,7 @@ namespace BelneLia
             /// </summary>
             [TypeLibType((System.Int16)38)]
             [Guid("D02C1273-689F-4E6C-BCDC-8D5B84166162")]
-            [ClassInterface((System.Int16)0)]
+            [ClassInterface(ClassInterfaceType.None)]
             [ComSourceInterfaces("BelneLia.ProcessTools.Plotter.IPlotContainerEvents\x0\x0")]
             [ComImport]
             public class PlotContainerClass : IPlotContainer, PlotContainer, IPlotContainerEvents_Event, IPStorage

@@ -13,7 +13,7 @@ namespace BelneLia
             /// </summary>
             [TypeLibType((System.Int16)6)]
             [Guid("F0530410-C035-429F-B2D8-F6C18F168D89")]
-            [ClassInterface((System.Int16)0)]
+            [ClassInterface(ClassInterfaceType.None)]
             [ComSourceInterfaces("BelneLia.ProcessTools.Plotter.IPlotEvents\x0\x0")]
             [ComImport]
             public class PlotClass : IPlot, Plot, IPlotEvents_Event, IPStorage
@@ -112,7 +112,7 @@ namespace BelneLia
             [TypeLibType((System.Int16)38)]
             [Guid("8F2B5D82-063A-476C-A3AB-28B06DF77C77")]
             [ComSourceInterfaces("BelneLia.ProcessTools.Plotter.IPlotControlEvents\x0\x0")]
-            [ClassInterface((System.Int16)0)]
+            [ClassInterface(ClassInterfaceType.None)]
             [ComImport]
             public class PlotControlClass : IPlotControl, PlotControl, IPlotControlEvents_Event, IPStorage
             {
@@ -235,8 +235,8 @@ get; }
             }
 
             [Guid("2854192B-1649-476E-95D4-F7356CCDDF2C")]
-            [TypeLibType((System.Int16)2)]
-            [ClassInterface((System.Int16)0)]
+            [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+            [ClassInterface(ClassInterfaceType.None)]
             [ComImport]
             public class RenderLightingClass : IRenderLighting, RenderLighting
             {
@@ -247,7 +247,7 @@ get; }
             }
 
             [Guid("77A574CA-54FA-4A7C-B87E-B6150BE9A977")]
-            [TypeLibType((System.Int16)4160)]
+            [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
             [ComImport]
             public interface IRenderLighting
             {
@@ -265,7 +265,7 @@ get; }
             }
 
             [Guid("BE660496-D018-4A76-B05D-331D1D765D39")]
-            [TypeLibType((System.Int16)4160)]
+            [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
             [ComImport]
             public interface IRenderLight
             {
@@ -306,9 +306,9 @@ get; }
                 public int Bottom;
             }
 
-            [TypeLibType((System.Int16)2)]
+            [TypeLibType(TypeLibTypeFlags.FCanCreate)]
             [Guid("0FE51D67-E592-479E-BD6A-55DEF5560BCA")]
-            [ClassInterface((System.Int16)0)]
+            [ClassInterface(ClassInterfaceType.None)]
             [ComImport]
             public class RenderSceneObjectClass : IRenderSceneObject, RenderSceneObject
             {
@@ -383,7 +383,7 @@ get; }
             }
 
             [Guid("BA53B43A-CFF3-4CEE-88C6-4EBE6DA319A7")]
-            [TypeLibType((System.Int16)4160)]
+            [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
             [ComImport]
             public interface IRenderSceneObject
             {
@@ -445,30 +445,30 @@ get; }
             }
 
             [Guid("4575079E-31FC-47D6-B51F-E00EF6D3E7FD")]
-            [TypeLibType((System.Int16)4160)]
+            [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
             [ComImport]
             public interface IRenderSceneObjectCallback
             {
             }
 
             [Guid("9EA6A23D-CC71-4ABD-BBEB-61EDBF06C538")]
-            [TypeLibType((System.Int16)4160)]
+            [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
             [ComImport]
             public interface IRenderPrimitiveCallback
             {
             }
 
             [Guid("000E0B4B-0B71-4CB8-AFA9-39D870ED9F90")]
-            [TypeLibType((System.Int16)4160)]
+            [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
             [ComImport]
             public interface IRenderPrimitive
             {
             }
 
-            [TypeLibType((System.Int16)2)]
+            [TypeLibType(TypeLibTypeFlags.FCanCreate)]
             [ComSourceInterfaces("BelneLia.ProcessTools.Plotter.IRendererEvents\x0\x0")]
             [Guid("6177F3E6-BAFA-4333-A20C-62BE1B3740E5")]
-            [ClassInterface((System.Int16)0)]
+            [ClassInterface(ClassInterfaceType.None)]
             [ComImport]
             public class SoftRenderClass : IRenderer, SoftRender, IRendererEvents_Event
             {
@@ -507,8 +507,8 @@ get; }
             }
 
             [Guid("79714603-876E-4AB9-9B8D-A1901D49BD1C")]
-            [TypeLibType((System.Int16)2)]
-            [ClassInterface((System.Int16)0)]
+            [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+            [ClassInterface(ClassInterfaceType.None)]
             [ComImport]
             public class PlotterSupportClass : IPlotterSupport, PlotterSupport
             {
