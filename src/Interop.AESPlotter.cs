@@ -85,11 +85,11 @@ namespace BelneLia.ProcessTools.Plotter
 		/// The key code is passed by ref, so a handler that assigns it changes the value the caller
 		/// sees after this returns.
 		/// </summary>
-		public void OnKeyPress(ref short a)
+		public void OnKeyPress(ref short Key)
 		{
 			if (m_OnKeyPressDelegate != null)
 			{
-				m_OnKeyPressDelegate(ref a);
+				m_OnKeyPressDelegate(ref Key);
 				return;
 			}
 		}
@@ -102,11 +102,11 @@ namespace BelneLia.ProcessTools.Plotter
 				return;
 			}
 		}
-		public void OnStateChange(EPlotControlMode a, IRenderer b, IRenderDevice c)
+		public void OnStateChange(EPlotControlMode Mode, IRenderer Renderer, IRenderDevice RenderDevice)
 		{
 			if (m_OnStateChangeDelegate != null)
 			{
-				m_OnStateChangeDelegate(a, b, c);
+				m_OnStateChangeDelegate(Mode, Renderer, RenderDevice);
 				return;
 			}
 		}
@@ -115,11 +115,11 @@ namespace BelneLia.ProcessTools.Plotter
 		/// The six floats are passed by ref so a handler can rewrite them and the caller receives
 		/// the new values; with no handler attached they come back unchanged.
 		/// </summary>
-		public void OnPointTrack(IPlotControlFrameState a, IPlotScene b, int c, int d, int e, ref float f, ref float g, ref float h, ref float i, ref float j, ref float k)
+		public void OnPointTrack(IPlotControlFrameState FrameState, IPlotScene Scene, int X, int Y, int Message, ref float WorldX, ref float WorldY, ref float WorldZ, ref float DataX, ref float DataY, ref float DataZ)
 		{
 			if (m_OnPointTrackDelegate != null)
 			{
-				m_OnPointTrackDelegate(a, b, c, d, e, ref f, ref g, ref h, ref i, ref j, ref k);
+				m_OnPointTrackDelegate(FrameState, Scene, X, Y, Message, ref WorldX, ref WorldY, ref WorldZ, ref DataX, ref DataY, ref DataZ);
 				return;
 			}
 		}
@@ -264,11 +264,11 @@ namespace BelneLia.ProcessTools.Plotter
 		/// A handler may overwrite the key code through the ref parameter, and the caller sees the
 		/// changed value.
 		/// </summary>
-		public void OnKeyPress(ref short a)
+		public void OnKeyPress(ref short Key)
 		{
 			if (m_OnKeyPressDelegate != null)
 			{
-				m_OnKeyPressDelegate(ref a);
+				m_OnKeyPressDelegate(ref Key);
 				return;
 			}
 		}
@@ -281,11 +281,11 @@ namespace BelneLia.ProcessTools.Plotter
 				return;
 			}
 		}
-		public void OnStateChange(EPlotControlMode a, IRenderer b, IRenderDevice c)
+		public void OnStateChange(EPlotControlMode Mode, IRenderer Renderer, IRenderDevice RenderDevice)
 		{
 			if (m_OnStateChangeDelegate != null)
 			{
-				m_OnStateChangeDelegate(a, b, c);
+				m_OnStateChangeDelegate(Mode, Renderer, RenderDevice);
 				return;
 			}
 		}
@@ -294,11 +294,11 @@ namespace BelneLia.ProcessTools.Plotter
 		/// A handler may rewrite any of the six floats; the ref parameters carry the new values
 		/// back, and they come back unchanged when no handler is attached.
 		/// </summary>
-		public void OnPointTrack(IPlotControlFrameState a, IPlotScene b, int c, int d, int e, ref float f, ref float g, ref float h, ref float i, ref float j, ref float k)
+		public void OnPointTrack(IPlotControlFrameState FrameState, IPlotScene Scene, int X, int Y, int Message, ref float WorldX, ref float WorldY, ref float WorldZ, ref float DataX, ref float DataY, ref float DataZ)
 		{
 			if (m_OnPointTrackDelegate != null)
 			{
-				m_OnPointTrackDelegate(a, b, c, d, e, ref f, ref g, ref h, ref i, ref j, ref k);
+				m_OnPointTrackDelegate(FrameState, Scene, X, Y, Message, ref WorldX, ref WorldY, ref WorldZ, ref DataX, ref DataY, ref DataZ);
 				return;
 			}
 		}
@@ -306,11 +306,11 @@ namespace BelneLia.ProcessTools.Plotter
 		/// <summary>
 		/// The right-click callback exists only on the control sink; the container sink has none.
 		/// </summary>
-		public void OnRightClick(int a, int b)
+		public void OnRightClick(int X, int Y)
 		{
 			if (m_OnRightClickDelegate != null)
 			{
-				m_OnRightClickDelegate(a, b);
+				m_OnRightClickDelegate(X, Y);
 				return;
 			}
 		}
